@@ -346,6 +346,7 @@ public class Game_Level : MonoBehaviour {
         img_Ready_Set_Go.color =                                    Game_Level_Data.col_Start_Level_READY_SET_GO;
         //
         Test_For_Purchase();
+        TEST_CONFIG_OF_ITEMS_BULLETS();
         //
         // Extra Start //
         //
