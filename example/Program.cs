@@ -102,6 +102,8 @@ public static class Program
             }
             string str_Text = Visible_Text(go_Child);
             if (str_Text != null) sb_Out.AppendLine("  text " + go_Child.name + " \"" + str_Text + "\"");
+            Image img_Child = go_Child.GetComponent<Image>();
+            if (img_Child != null && img_Child.enabled && img_Child.sprite != null) sb_Out.AppendLine("  image " + go_Child.name + " " + img_Child.sprite.name);
             Show_Children(go_Child, sb_Out);
         }
     }
