@@ -47,6 +47,17 @@ public abstract class Game_Test : IDisposable
         return str_Out;
     }
 
+    /// <summary>Writes the save file the way Configure_Start_Menu.Save_Current_Level does.</summary>
+    protected void Write_Save(int int_Current, int int_Achieved, bool bol_Volume, bool bol_Final_FW, bool bol_Purchase)
+    {
+        using BinaryWriter bw_Save = new BinaryWriter(File.Create(Path.Combine(str_Save_Folder, "Saved_Game_Levels.lnm")));
+        bw_Save.Write(int_Current);
+        bw_Save.Write(int_Achieved);
+        bw_Save.Write(bol_Volume);
+        bw_Save.Write(bol_Final_FW);
+        bw_Save.Write(bol_Purchase);
+    }
+
     protected static void Run(string str_Command) => Program.Run_Command(str_Command);
     protected static string Show() => Program.Show();
     protected static GameObject Find(string str_Name) => Host.Active_Objects().FindLast(go => go.name == str_Name);

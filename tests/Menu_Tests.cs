@@ -10,17 +10,6 @@ using Xunit;
 /// <summary>The menu and its screens: start-up, level select, pause, about, purchase, volume, final screen, config panel.</summary>
 public class Menu_Tests : Game_Test
 {
-    /// <summary>Writes the save file the way Configure_Start_Menu.Save_Current_Level does.</summary>
-    void Write_Save(int int_Current, int int_Achieved, bool bol_Volume, bool bol_Final_FW, bool bol_Purchase)
-    {
-        using BinaryWriter bw_Save = new BinaryWriter(File.Create(Path.Combine(str_Save_Folder, "Saved_Game_Levels.lnm")));
-        bw_Save.Write(int_Current);
-        bw_Save.Write(int_Achieved);
-        bw_Save.Write(bol_Volume);
-        bw_Save.Write(bol_Final_FW);
-        bw_Save.Write(bol_Purchase);
-    }
-
     static string Legacy_Text(string str_Name) => Find(str_Name).GetComponent<Text>().text;
     static void Tap_Times(string str_Name, int int_Times) { for (int int_Loop = 0; int_Loop < int_Times; int_Loop++) Run("tap " + str_Name); }
 

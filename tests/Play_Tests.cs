@@ -96,10 +96,7 @@ public class Play_Tests : Game_Test
     [Fact]
     public void The_End_Button_After_Winning_Level_50_Leads_To_The_Final_Screen()
     {
-        using (BinaryWriter bw_Save = new BinaryWriter(File.Create(Path.Combine(str_Save_Folder, "Saved_Game_Levels.lnm"))))
-        {
-            bw_Save.Write(50); bw_Save.Write(50); bw_Save.Write(true); bw_Save.Write(false); bw_Save.Write(false);
-        }
+        Write_Save(50, 50, true, false, false);
         Start_Game();
         Play_Level(50);
         while (Level().bol_Start_Game) Shoot(Is_Goal);

@@ -192,7 +192,7 @@ namespace UnityEngine
 
     public enum KeyCode { UpArrow, DownArrow }
 
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+    public enum TouchPhase { Began }
 
     public struct Touch
     {

@@ -42,7 +42,7 @@ namespace UnityEngine
     public class Material : Object
     {
         readonly Dictionary<int, float> floats;
-        public Shader shader;
+        readonly Shader shader;
 
         public Material(Shader shader)
         {
