@@ -72,7 +72,7 @@ namespace UnityEngine
             for (var t = from.GetType(); t != typeof(Component) && t != null; t = t.BaseType)
                 foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (f.IsNotSerialized) continue;
+                    if (f.IsDefined(typeof(NonSerializedAttribute), false)) continue;
                     object v = f.GetValue(from);
                     if (v is Object o && map.TryGetValue(o, out var m)) v = m;
                     else if (v is Array a)
