@@ -96,7 +96,9 @@ public static class Program
                     if (Is_Tappable_Component(c)) bol_Enabled &= ((Behaviour)c).enabled;
                 Button btn_Child = go_Child.GetComponent<Button>();
                 if (btn_Child != null) bol_Interactable = btn_Child.interactable;
+                Image img_Button = go_Child.GetComponent<Image>();
                 sb_Out.AppendLine("  button " + go_Child.name + (lst_Texts.Count > 0 ? " \"" + string.Join(" ", lst_Texts) + "\"" : "")
+                    + (img_Button != null && img_Button.sprite != null ? " image " + img_Button.sprite.name : "")
                     + (bol_Enabled ? " enabled" : " disabled") + (bol_Interactable ? ", interactable" : ", not interactable"));
                 continue;
             }

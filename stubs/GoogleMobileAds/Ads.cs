@@ -32,22 +32,23 @@ namespace GoogleMobileAds.Api
 
         public void LoadAd(AdRequest request) => Show();
 
+        /// <summary>Each call prints only when what is seen changes.</summary>
         public void Show()
         {
+            if (!shown) Console.WriteLine("[ads] banner shown at " + position);
             shown = true;
-            Console.WriteLine("[ads] banner shown at " + position);
         }
 
         public void Hide()
         {
+            if (shown) Console.WriteLine("[ads] banner hidden");
             shown = false;
-            Console.WriteLine("[ads] banner hidden");
         }
 
         public void SetPosition(AdPosition adPosition)
         {
+            if (shown && adPosition != position) Console.WriteLine("[ads] banner shown at " + adPosition);
             position = adPosition;
-            if (shown) Console.WriteLine("[ads] banner shown at " + position);
         }
     }
 
