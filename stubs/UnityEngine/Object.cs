@@ -121,7 +121,6 @@ namespace UnityEngine
         }
 
         public GameObject gameObject => this;
-        public bool activeSelf => activeSelf_;
         public bool activeInHierarchy => activeSelf_ && !isAsset && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
         public void SetActive(bool value) => activeSelf_ = value;
