@@ -79,6 +79,8 @@ public static class Program
         PostProcessingBehaviour ppb_Camera = Camera.main.GetComponent<PostProcessingBehaviour>();
         sb_Out.AppendLine(string.Format(CultureInfo.InvariantCulture, "post-processing: {0}, saturation {1:0.00}",
             ppb_Camera.enabled ? "on" : "off", ppb_Camera.profile.colorGrading.settings.basic.saturation));
+        sb_Out.AppendLine(string.Format(CultureInfo.InvariantCulture, "wheel: motion {0:0.00;-0.00;0.00}",
+            Scene.go_Wheel.GetComponent<Renderer>().sharedMaterial.GetFloat(Shader.PropertyToID("_MotionAmount"))));
         sb_Out.AppendLine(string.Format(CultureInfo.InvariantCulture, "time scale: {0}", Time.timeScale));
         return sb_Out.ToString();
     }

@@ -127,6 +127,7 @@ public static class Scene
         go_Level_Back.AddComponent<Button>();
         Make_Button_Action("Level_Menu", go_Level_Canvas, 3);
         GameObject go_Ready_Set_Go = Make_UI("Ready_Set_Go", go_Level_Canvas, typeof(Image), typeof(Animator));
+        go_Ready_Set_Go.GetComponent<Image>().sprite = new Sprite("Ready_Set_Go", 1024, 512);
 
         // Level start canvas
         GameObject go_Level_Start_Canvas = Make_UI("Game_Level_Start_Canvas", null, typeof(Canvas), typeof(Canvas_Game_Level_Start));

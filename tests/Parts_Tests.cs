@@ -39,12 +39,15 @@ public class Parts_Tests : Game_Test
         Run("hold UpArrow 0.5");
         Assert.Equal(-30f, rb_Wheel.angularVelocity.x, 3);
         Assert.Equal(0.25f, rd_Wheel.material.GetFloat(int_Motion_Id), 3);
+        Assert.Contains("wheel: motion 0.25", Show());
         Run("hold DownArrow 0.4");
         Assert.Equal(-6f, rb_Wheel.angularVelocity.x, 3);
         Assert.Equal(0.06f, rd_Wheel.material.GetFloat(int_Motion_Id), 3);
+        Assert.Contains("wheel: motion 0.06", Show());
         Run("hold DownArrow 3");
         Assert.Equal(100f, rb_Wheel.angularVelocity.x, 3);
         Assert.Equal(-0.25f, rd_Wheel.material.GetFloat(int_Motion_Id), 3);
+        Assert.Contains("wheel: motion -0.25", Show());
     }
 }
 

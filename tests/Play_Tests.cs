@@ -16,13 +16,13 @@ public class Play_Tests : Game_Test
         Run("tap Level_001");
         Run("tap Start");
         Run("wait 2.9");
-        Assert.True(Find("Ready_Set_Go").GetComponent<Image>().enabled);
+        Assert.Contains("image Ready_Set_Go Ready_Set_Go", Show());
         Assert.Empty(Items());
         int int_Left = Left(), int_Hit = Hit();
 
         GameObject go_Item = null;
         Frames_Until(() => (go_Item = Items().Find(go => go.GetComponent<Throw_Object_Prefab>().bol_Move_Object && Is_Goal(Sprite_Of(go)))) != null);
-        Assert.False(Find("Ready_Set_Go").GetComponent<Image>().enabled);
+        Assert.DoesNotContain("Ready_Set_Go", Show());
         float flt_Start_Time = Time.time;
         List<Vector3> lst_Path = new List<Vector3>();
         Frames_Until(() => { if (go_Item == null) return true; lst_Path.Add(go_Item.transform.position); return false; });
