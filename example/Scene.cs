@@ -157,7 +157,7 @@ public static class Scene
         obj_Finish_Screen.btn_Finish_Screen_Button = Make_Button("Final_Button", go_Final_Screen, null);
         obj_Finish_Screen.txt_MeshPro_Finish_Screen_Text = Make_Text("Final_Text", go_Final_Screen, "ALL LEVELS\nCOMPLETED", typeof(Animator));
         obj_Finish_Screen.txt_MeshPro_Finish_Screen_Text.GetComponent<Animator>().AddState("Final_Text_Turn",
-            Make_Clip(typeof(Transform), "localEulerAngles.y", 0, 0, 0.5f, 90, 1f, 90, 2f, 270, 2.5f, 270, 3f, 360));
+            Make_Clip(typeof(Transform), "localEulerAngles.y", 0, 0, 2.5f, 360));
         GameObject go_Final_Back_Ground = Make_UI("Final_Back_Ground", null, typeof(Image));
         GameObject go_Fire_Works = Make_Object("Fire_Works_Controller", null, typeof(Fire_Works_Controller));
         Fire_Works_Controller obj_Fire_Works = go_Fire_Works.GetComponent<Fire_Works_Controller>();

@@ -43,8 +43,8 @@ public class Button_Action : MonoBehaviour, IPointerClickHandler, IPointerDownHa
 
     public void OnPointerClick(PointerEventData eventData)
     {
-        this_Transform.localScale = new Vector2(flt_Button_Shrink, flt_Button_Shrink);
-        this_Transform.GetComponent<Image>().color = Pressed_Color;
+        this_Transform.localScale = new Vector2(1f, 1f);
+        this_Transform.GetComponent<Image>().color = Normal_Color;
 
         bol_Is_Button_Pressed = true;
     }
@@ -79,10 +79,13 @@ public class Button_Action : MonoBehaviour, IPointerClickHandler, IPointerDownHa
     }
 
     /// <summary>
-    /// Hovering also counts as pressed, so a release after entering triggers the switch.
+    /// Re-entering while this button is held counts as pressed again, so a release after it
+    /// triggers the switch; a hover with nothing held changes nothing.
     /// </summary>
     public void OnPointerEnter(PointerEventData eventData)
     {
+        if (eventData.pointerPress != gameObject) return;
+
         this_Transform.localScale = new Vector2(flt_Button_Shrink, flt_Button_Shrink);
         this_Transform.GetComponent<Image>().color = Pressed_Color;
 

@@ -63,10 +63,9 @@ public class Button_Action_Volume : MonoBehaviour, IPointerDownHandler, IPointer
     public void OnPointerClick(PointerEventData eventData)
     {
 
-        // A click also shrinks and tints the button, and nothing here restores scale or colour
-        // afterwards.
-        this_Transform.localScale = new Vector2(flt_Button_Shrink, flt_Button_Shrink);
-        this_Transform.GetComponent<Image>().color = Pressed_Color;
+        // A click comes after the release, so it leaves the button at its normal scale and colour.
+        this_Transform.localScale = new Vector2(1f, 1f);
+        this_Transform.GetComponent<Image>().color = Normal_Color;
 
         bol_Is_Button_Pressed = true;
 
@@ -126,11 +125,13 @@ public class Button_Action_Volume : MonoBehaviour, IPointerDownHandler, IPointer
     }
 
     /// <summary>
-    /// Entering the button counts as pressed even with no button held, so a later pointer-up still
-    /// toggles.
+    /// Re-entering the button while it is held counts as pressed again, so a later pointer-up still
+    /// toggles; a hover with nothing held changes nothing.
     /// </summary>
     public void OnPointerEnter(PointerEventData eventData)
     {
+        if (eventData.pointerPress != gameObject) return;
+
         this_Transform.localScale = new Vector2(flt_Button_Shrink, flt_Button_Shrink);
         this_Transform.GetComponent<Image>().color = Pressed_Color;
         bol_Is_Button_Pressed = true;

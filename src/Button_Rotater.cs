@@ -160,8 +160,10 @@ public class Button_Rotater : MonoBehaviour,IPointerDownHandler,IPointerUpHandle
 	}
 
 	public void OnPointerEnter(PointerEventData eventData) {
+		// Re-entering the button while it is held arms the click again; a hover with nothing held
+		// changes nothing.
+		if(eventData.pointerPress != gameObject) return;
 		GetComponent<Image>().color = Pressed_Color;
-		// Entering the button arms the click just as a press does.
 		bol_Is_Button_Pressed = true;
 	}
 }

@@ -80,7 +80,9 @@ public class Button_Warp : MonoBehaviour,IPointerDownHandler,IPointerUpHandler,I
 	}
 
 	public void OnPointerEnter(PointerEventData eventData) {
-		// Re-entering the button while held re-arms the switch and shrinks it again.
+		// Re-entering the button while held re-arms the switch and shrinks it again; a hover with
+		// nothing held changes nothing.
+		if(eventData.pointerPress != gameObject) return;
 		bol_Is_Button_Pressed = true;
 		this_Transform.localScale = new Vector2(flt_Button_Shrink, flt_Button_Shrink);
 

@@ -25,14 +25,15 @@ public class Canvas_Finish_Screen : MonoBehaviour
     void Update()
     {
 
-        // The text is swapped near edge-on angles (90 and 270 degrees, within 0.1) so the change
-        // is not seen. Turning too far in one frame can skip the window.
-        if (txt_MeshPro_Finish_Screen_Text.transform.localEulerAngles.y >= 90f - 0.1f && txt_MeshPro_Finish_Screen_Text.transform.localEulerAngles.y <= 90f + 0.1f)
+        // The text is swapped at the edge-on angles (90 and 270 degrees, less 0.1) so the change
+        // is not seen: the half from 90 to 270 shows one text and the other half the other, so a
+        // turn of any size in one frame still makes the swap.
+        if (txt_MeshPro_Finish_Screen_Text.transform.localEulerAngles.y >= 90f - 0.1f && txt_MeshPro_Finish_Screen_Text.transform.localEulerAngles.y < 270f - 0.1f)
         {
             txt_MeshPro_Finish_Screen_Text.text = "WELL\nDONE";
         }
 
-        if (txt_MeshPro_Finish_Screen_Text.transform.localEulerAngles.y >= 270f - 0.1f && txt_MeshPro_Finish_Screen_Text.transform.localEulerAngles.y <= 270f + 0.1f)
+        if (txt_MeshPro_Finish_Screen_Text.transform.localEulerAngles.y >= 270f - 0.1f || txt_MeshPro_Finish_Screen_Text.transform.localEulerAngles.y < 90f - 0.1f)
         {
             txt_MeshPro_Finish_Screen_Text.text = "ALL LEVELS\nCOMPLETED";
         }

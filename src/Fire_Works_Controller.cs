@@ -122,8 +122,8 @@ public class Fire_Works_Controller : MonoBehaviour
         {
 
 
-            // The gradient count is clamped to 2 up to the palette size. The exclusive upper bound
-            // of Range means the top count is never picked; with count 2 the result is always 2.
+            // The gradient count is clamped to 2 up to the palette size. Range excludes its upper
+            // bound, so one is added to let the top count be picked; with count 2 the result is 2.
             if (int_Total_Num_Of_Gradient_Colors > ary_FW_Colors_Items_List.Length)
             {
                 int_Total_Num_Of_Gradient_Colors = ary_FW_Colors_Items_List.Length;
@@ -134,7 +134,7 @@ public class Fire_Works_Controller : MonoBehaviour
                 int_Total_Num_Of_Gradient_Colors = 2;
             }
 
-            int int_Random_Gradient = UnityEngine.Random.Range(2, int_Total_Num_Of_Gradient_Colors);
+            int int_Random_Gradient = UnityEngine.Random.Range(2, int_Total_Num_Of_Gradient_Colors + 1);
 
             //Gradient
             Configure_Fire_Works_Random_Gradient_Colors(index, int_Random_Gradient);

@@ -1,7 +1,7 @@
 // Stand-in for Unity's UI event system (UnityEngine.EventSystems): the pointer data and handler interfaces; Host.Tap delivers them.
 namespace UnityEngine.EventSystems
 {
-    public class PointerEventData { }
+    public class PointerEventData { public GameObject pointerPress; }
 
     public interface IPointerEnterHandler { void OnPointerEnter(PointerEventData eventData); }
     public interface IPointerDownHandler { void OnPointerDown(PointerEventData eventData); }

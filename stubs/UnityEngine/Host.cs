@@ -71,8 +71,10 @@ namespace UnityEngine
             var data = new PointerEventData();
             Send<IPointerEnterHandler>(target, h => h.OnPointerEnter(data));
             Send<IPointerDownHandler>(target, h => h.OnPointerDown(data));
+            data.pointerPress = target;
             Send<IPointerUpHandler>(target, h => h.OnPointerUp(data));
             Send<IPointerClickHandler>(target, h => h.OnPointerClick(data));
+            data.pointerPress = null;
             Send<IPointerExitHandler>(target, h => h.OnPointerExit(data));
             Frame();
         }
