@@ -391,38 +391,37 @@ public class Throw_Object_Prefab : MonoBehaviour
     {
         // Level 0 maps to 90 degrees minus 0; level 50 to 0 degrees, where tan is 0 and every
         // weight collapses to the addition term, making all five depths equally likely.
-        float angle = (flt_Difficult_Level_t / 50f) * 90f;
-        float angle_new = (90f - angle) * Mathf.PI / 180f;
+        float flt_Level_Angle = (flt_Difficult_Level_t / flt_Max_Difficult_Levels) * 90f;
+        float flt_Weight_Angle_Radian = (90f - flt_Level_Angle) * Mathf.PI / 180f;
 
-        float new_val;
-        float new_val_1;
-        float new_val_2;
-        float new_val_3;
-        float new_val_4;
+        float flt_Depth_Weight_1;
+        float flt_Depth_Weight_2;
+        float flt_Depth_Weight_3;
+        float flt_Depth_Weight_4;
+        float flt_Depth_Weight_5;
 
-        new_val = (flt_Throw_Object_Distance_Pos_1 * (Mathf.Tan(angle_new)) + flt_Throw_Object_Distance_Angle_Addition);
-        new_val_1 = (flt_Throw_Object_Distance_Pos_2 * (Mathf.Tan(angle_new)) + flt_Throw_Object_Distance_Angle_Addition);
-        new_val_2 = (flt_Throw_Object_Distance_Pos_3 * (Mathf.Tan(angle_new)) + flt_Throw_Object_Distance_Angle_Addition);
-        new_val_3 = (flt_Throw_Object_Distance_Pos_4 * (Mathf.Tan(angle_new)) + flt_Throw_Object_Distance_Angle_Addition);
-        new_val_4 = (flt_Throw_Object_Distance_Pos_5 * (Mathf.Tan(angle_new)) + flt_Throw_Object_Distance_Angle_Addition);
+        flt_Depth_Weight_1 = (flt_Throw_Object_Distance_Pos_1 * (Mathf.Tan(flt_Weight_Angle_Radian)) + flt_Throw_Object_Distance_Angle_Addition);
+        flt_Depth_Weight_2 = (flt_Throw_Object_Distance_Pos_2 * (Mathf.Tan(flt_Weight_Angle_Radian)) + flt_Throw_Object_Distance_Angle_Addition);
+        flt_Depth_Weight_3 = (flt_Throw_Object_Distance_Pos_3 * (Mathf.Tan(flt_Weight_Angle_Radian)) + flt_Throw_Object_Distance_Angle_Addition);
+        flt_Depth_Weight_4 = (flt_Throw_Object_Distance_Pos_4 * (Mathf.Tan(flt_Weight_Angle_Radian)) + flt_Throw_Object_Distance_Angle_Addition);
+        flt_Depth_Weight_5 = (flt_Throw_Object_Distance_Pos_5 * (Mathf.Tan(flt_Weight_Angle_Radian)) + flt_Throw_Object_Distance_Angle_Addition);
 
-        // The five weights become cumulative percentage bounds; val is compared against them to
-        // pick a depth.
-        float new_val_5 = new_val + new_val_1 + new_val_2 + new_val_3 + new_val_4;
+        // The five weights become cumulative percentage bounds; flt_Depth_Roll is compared
+        // against them to pick a depth.
+        float flt_Depth_Weight_Total = flt_Depth_Weight_1 + flt_Depth_Weight_2 + flt_Depth_Weight_3 + flt_Depth_Weight_4 + flt_Depth_Weight_5;
 
-        float new_val_6 = (new_val / new_val_5) * 100;
-        float new_val_7 = (new_val_1 / new_val_5) * 100 + new_val_6;
-        float new_val_8 = (new_val_2 / new_val_5) * 100 + new_val_7;
-        float new_val_9 = (new_val_3 / new_val_5) * 100 + new_val_8;
-        float new_val_10 = (new_val_4 / new_val_5) * 100 + new_val_9;
+        float flt_Depth_Bound_1 = (flt_Depth_Weight_1 / flt_Depth_Weight_Total) * 100;
+        float flt_Depth_Bound_2 = (flt_Depth_Weight_2 / flt_Depth_Weight_Total) * 100 + flt_Depth_Bound_1;
+        float flt_Depth_Bound_3 = (flt_Depth_Weight_3 / flt_Depth_Weight_Total) * 100 + flt_Depth_Bound_2;
+        float flt_Depth_Bound_4 = (flt_Depth_Weight_4 / flt_Depth_Weight_Total) * 100 + flt_Depth_Bound_3;
 
         // The upper bound 100.1 lets values past 100 fall into the final else, the largest depth.
-        float val = Random.Range(0f, 100.1f);
+        float flt_Depth_Roll = Random.Range(0f, 100.1f);
 
 
         // Each depth band sets scale, particle size factor, sorting order and horizon line
         // together; these must stay in step.
-        if (val <= new_val_6)
+        if (flt_Depth_Roll <= flt_Depth_Bound_1)
         {
             vec2_Throw_Object_Scale = new Vector2(0.25f, 0.25f);
 
@@ -442,7 +441,7 @@ public class Throw_Object_Prefab : MonoBehaviour
             flt_Horizion_Line = -1f;
         }
 
-        else if (val >= new_val_6 && val < new_val_7)
+        else if (flt_Depth_Roll >= flt_Depth_Bound_1 && flt_Depth_Roll < flt_Depth_Bound_2)
         {
             vec2_Throw_Object_Scale = new Vector2(0.3125f, 0.3125f);
 
@@ -461,7 +460,7 @@ public class Throw_Object_Prefab : MonoBehaviour
             flt_Horizion_Line = -2f;
         }
 
-        else if (val >= new_val_7 && val < new_val_8)
+        else if (flt_Depth_Roll >= flt_Depth_Bound_2 && flt_Depth_Roll < flt_Depth_Bound_3)
         {
             vec2_Throw_Object_Scale = new Vector2(0.375f, 0.375f);
 
@@ -480,7 +479,7 @@ public class Throw_Object_Prefab : MonoBehaviour
             flt_Horizion_Line = -3f;
         }
 
-        else if (val >= new_val_8 && val < new_val_9)
+        else if (flt_Depth_Roll >= flt_Depth_Bound_3 && flt_Depth_Roll < flt_Depth_Bound_4)
         {
             vec2_Throw_Object_Scale = new Vector2(0.4375f, 0.4375f);
 
@@ -530,23 +529,23 @@ public class Throw_Object_Prefab : MonoBehaviour
     {
         // Level is remapped so level 0 starts at Base_Start and level 50 reaches 50. Example: base
         // 10, level 25 gives 25*0.8+10=30.
-        float angle = ((flt_Max_Difficult_Levels - flt_Throw_Object_From_To_Base_Start) / flt_Max_Difficult_Levels);
+        float flt_Level_Scale = ((flt_Max_Difficult_Levels - flt_Throw_Object_From_To_Base_Start) / flt_Max_Difficult_Levels);
 
-        float new_val = ((flt_Difficult_Level_t * angle) + flt_Throw_Object_From_To_Base_Start);
+        float flt_Remapped_Level = ((flt_Difficult_Level_t * flt_Level_Scale) + flt_Throw_Object_From_To_Base_Start);
 
-        if (new_val > flt_Max_Difficult_Levels)
+        if (flt_Remapped_Level > flt_Max_Difficult_Levels)
         {
-            new_val = flt_Max_Difficult_Levels;
+            flt_Remapped_Level = flt_Max_Difficult_Levels;
         }
 
-        float angle_new = (new_val / flt_Max_Difficult_Levels) * 90f * Mathf.PI / 180f;
-        float new_val_1 = Mathf.Sin(angle_new);
+        float flt_Angle_Radian = (flt_Remapped_Level / flt_Max_Difficult_Levels) * 90f * Mathf.PI / 180f;
+        float flt_Sine_Factor = Mathf.Sin(flt_Angle_Radian);
         // Sine of the remapped level scales the height from the horizon up to the ceiling of 4; at
         // level 50 the full range horizon..4 is used.
-        float new_val_2 = (flt_Horizion_Line + ((flt_Max_Ceiling_Height_Point + (flt_Horizion_Line * -1f)) * new_val_1));
+        float flt_Max_Height = (flt_Horizion_Line + ((flt_Max_Ceiling_Height_Point + (flt_Horizion_Line * -1f)) * flt_Sine_Factor));
 
-        vec2_Point_A.y = Random.Range(flt_Horizion_Line, new_val_2);
-        vec2_Point_C.y = Random.Range(flt_Horizion_Line, new_val_2);
+        vec2_Point_A.y = Random.Range(flt_Horizion_Line, flt_Max_Height);
+        vec2_Point_C.y = Random.Range(flt_Horizion_Line, flt_Max_Height);
     }
 
     public void Calculate_Throw_Object_Mid_Point_Offset()
@@ -556,21 +555,21 @@ public class Throw_Object_Prefab : MonoBehaviour
          * The higher the stage size the larger the range in the value take 
          */
 
-        float angle = ((flt_Max_Difficult_Levels - flt_Throw_Object_Mid_Point_Offset_Base_Start) / flt_Max_Difficult_Levels);
+        float flt_Level_Scale = ((flt_Max_Difficult_Levels - flt_Throw_Object_Mid_Point_Offset_Base_Start) / flt_Max_Difficult_Levels);
 
-        float new_val = ((flt_Difficult_Level_t * angle) + flt_Throw_Object_Mid_Point_Offset_Base_Start);
+        float flt_Remapped_Level = ((flt_Difficult_Level_t * flt_Level_Scale) + flt_Throw_Object_Mid_Point_Offset_Base_Start);
 
-        if (new_val > flt_Max_Difficult_Levels)
+        if (flt_Remapped_Level > flt_Max_Difficult_Levels)
         {
-            new_val = flt_Max_Difficult_Levels;
+            flt_Remapped_Level = flt_Max_Difficult_Levels;
         }
 
-        float angle_new = (new_val / flt_Max_Difficult_Levels) * 90f * Mathf.PI / 180f;
-        float new_val_1 = Mathf.Sin(angle_new);
-        float new_val_2 = flt_Max_Off_Set_Point * new_val_1;
+        float flt_Angle_Radian = (flt_Remapped_Level / flt_Max_Difficult_Levels) * 90f * Mathf.PI / 180f;
+        float flt_Sine_Factor = Mathf.Sin(flt_Angle_Radian);
+        float flt_Max_Offset = flt_Max_Off_Set_Point * flt_Sine_Factor;
 
         // Curve sideways offset is up to 3 units times the sine factor, then given a random sign.
-        vec2_Curve_Input_Point.x = Random.Range(0f, new_val_2);
+        vec2_Curve_Input_Point.x = Random.Range(0f, flt_Max_Offset);
 
         if (Random.Range(0, 2) == 0)
         {
@@ -584,18 +583,18 @@ public class Throw_Object_Prefab : MonoBehaviour
 
     public void Calculate_Throw_Object_Max_Arc()
     {
-        float dif = ((flt_Max_Difficult_Levels - flt_Throw_Object_Max_Arc_Base_Start) / flt_Max_Difficult_Levels);
+        float flt_Level_Scale = ((flt_Max_Difficult_Levels - flt_Throw_Object_Max_Arc_Base_Start) / flt_Max_Difficult_Levels);
 
-        float new_val = ((flt_Difficult_Level_t * dif) + flt_Throw_Object_Max_Arc_Base_Start);
+        float flt_Remapped_Level = ((flt_Difficult_Level_t * flt_Level_Scale) + flt_Throw_Object_Max_Arc_Base_Start);
 
-        if (new_val > flt_Max_Difficult_Levels)
+        if (flt_Remapped_Level > flt_Max_Difficult_Levels)
         {
-            new_val = flt_Max_Difficult_Levels;
+            flt_Remapped_Level = flt_Max_Difficult_Levels;
         }
 
-        float Angle_new = (new_val / flt_Max_Difficult_Levels) * 90f * Mathf.PI / 180;
+        float flt_Angle_Radian = (flt_Remapped_Level / flt_Max_Difficult_Levels) * 90f * Mathf.PI / 180;
 
-        float PythagoreanNumber = Mathf.Sin(Angle_new);
+        float flt_Sine_Factor = Mathf.Sin(flt_Angle_Radian);
 
         float Line_A;
 
@@ -610,10 +609,10 @@ public class Throw_Object_Prefab : MonoBehaviour
         }
 
         // Slope across the 22-unit width; atan followed by tan below returns the same ratio, so
-        // TempLineHippotenuse is Line_B times that slope.
-        float Hippotenous_Radius_A = Line_A / flt_Max_Screen_Width;
+        // flt_Rise_At_Curve_Point is Line_B times that slope.
+        float flt_Slope = Line_A / flt_Max_Screen_Width;
 
-        float Hippotenous_Radius_A_Degree = (180f / Mathf.PI) * (Mathf.Atan(Hippotenous_Radius_A)); // 180 / PI = 57.2957795; 
+        float flt_Slope_Degree = (180f / Mathf.PI) * (Mathf.Atan(flt_Slope)); // 180 / PI = 57.2957795; 
 
         float Line_B;
 
@@ -626,26 +625,26 @@ public class Throw_Object_Prefab : MonoBehaviour
             Line_B = (flt_Max_Screen_Width / 2) + (vec2_Curve_Input_Point.x * -1f);
         }
 
-        float ToRadion_Degreee = (Hippotenous_Radius_A_Degree * Mathf.PI) / 180;
+        float flt_Slope_Radian = (flt_Slope_Degree * Mathf.PI) / 180;
 
-        float TempLineHippotenuse = Line_B * Mathf.Tan(ToRadion_Degreee);
+        float flt_Rise_At_Curve_Point = Line_B * Mathf.Tan(flt_Slope_Radian);
 
-        float NewLineHippotenuse;
+        float flt_Line_Height_At_Curve_Point;
         if (vec2_Point_A.y < vec2_Point_C.y)
         {
-            NewLineHippotenuse = vec2_Point_A.y + TempLineHippotenuse;
+            flt_Line_Height_At_Curve_Point = vec2_Point_A.y + flt_Rise_At_Curve_Point;
         }
         else
         {
-            NewLineHippotenuse = vec2_Point_C.y + TempLineHippotenuse;
+            flt_Line_Height_At_Curve_Point = vec2_Point_C.y + flt_Rise_At_Curve_Point;
         }
 
 
         // Lower bound of the arc peak: sine 0 leaves it at the ceiling, sine 1 brings it down to
         // the line between A and C at the curve point.
-        float LineStuffNotSureEventhoDonothing = flt_Max_Ceiling_Height_Point - (flt_Max_Ceiling_Height_Point - NewLineHippotenuse) * PythagoreanNumber;
+        float flt_Min_Arc_Peak = flt_Max_Ceiling_Height_Point - (flt_Max_Ceiling_Height_Point - flt_Line_Height_At_Curve_Point) * flt_Sine_Factor;
 
-        vec2_Curve_Input_Point.y = Random.Range(LineStuffNotSureEventhoDonothing, flt_Max_Ceiling_Height_Point);
+        vec2_Curve_Input_Point.y = Random.Range(flt_Min_Arc_Peak, flt_Max_Ceiling_Height_Point);
     }
 
     public void Calculate_Vec2_Point_B()
