@@ -315,9 +315,9 @@ public class Game_Level : MonoBehaviour {
         img_Ready_Set_Go.GetComponent<Animator>().enabled =     false;
         img_Ready_Set_Go.enabled = false;
         // "000" pads the level, so level 7 shows as "START LEVEL 007".
-        txt_MeshPro_Game_Level_Start_Text.text = "START LEVEL " + go_Game_Manager.gameObject.GetComponent<Configure_Start_Menu>().int_Level_Current.ToString("000");
+        txt_MeshPro_Game_Level_Start_Text.text = "START LEVEL " + go_Game_Manager.GetComponent<Configure_Start_Menu>().int_Level_Current.ToString("000");
         //
-        flt_Difficult_Level = go_Game_Manager.gameObject.GetComponent<Configure_Start_Menu>().int_Level_Current;
+        flt_Difficult_Level = go_Game_Manager.GetComponent<Configure_Start_Menu>().int_Level_Current;
         //
         spr_Game_Level_Finished_Complete.SetActive(false);
         img_Image_Game_Level_Finish_Scroll.enabled =                false;
@@ -367,7 +367,7 @@ public class Game_Level : MonoBehaviour {
         // Set_Collect_Items_Group_Throw_Object reads them.
         CANVAS_CONFIG obj_CONFIG = go_Game_Manager.GetComponent<Game_Controller>().CONFIG_TEST.GetComponent<CANVAS_CONFIG>();
         //
-        if (go_Game_Manager.gameObject.GetComponent<Configure_Start_Menu>().bol_Enable_Purchase == false)
+        if (go_Game_Manager.GetComponent<Configure_Start_Menu>().bol_Enable_Purchase == false)
         {
             int_Extra_Throw_Object_Selected_Left_1 = obj_CONFIG.int_Extra_Throw_Object_Selected_Left_1;
             int_Extra_Throw_Object_Selected_Left_2 = obj_CONFIG.int_Extra_Throw_Object_Selected_Left_2;
@@ -425,7 +425,7 @@ public class Game_Level : MonoBehaviour {
     private void Test_For_Purchase() {
         // With purchases off, every percent is 0, so the special countdown keeps its rolled
         // length.
-        if (go_Game_Manager.gameObject.GetComponent<Configure_Start_Menu>().bol_Enable_Purchase == true) {
+        if (go_Game_Manager.GetComponent<Configure_Start_Menu>().bol_Enable_Purchase == true) {
             flt_Extra_Bullets =             flt_Purchase_Percent_Extra_Bullets;
             flt_Extra_Throw_Objects =       flt_Purchase_Percent_Extra_Throw_Objects;
             flt_Extra_Special_Throw_Objects = flt_Purchase_Percent_Extra_Special_Throw_Objects;
@@ -551,7 +551,7 @@ public class Game_Level : MonoBehaviour {
                 //
                 // To Purchase Item Section : 1 //
                 //
-                if (go_Game_Manager.gameObject.GetComponent<Configure_Start_Menu>().bol_Enable_Purchase == false)
+                if (go_Game_Manager.GetComponent<Configure_Start_Menu>().bol_Enable_Purchase == false)
                 {
                     switch (int_Throw_Object_Selected_Size)
                     {
@@ -612,7 +612,7 @@ public class Game_Level : MonoBehaviour {
         //
         // To Purchase Item Section : 2 //
         //
-        if (go_Game_Manager.gameObject.GetComponent<Configure_Start_Menu>().bol_Enable_Purchase == false)
+        if (go_Game_Manager.GetComponent<Configure_Start_Menu>().bol_Enable_Purchase == false)
         {
             // Bullets start as the total hits needed by slots 0 to 2, where inactive slots hold 0,
             // plus an extra for this goal size. For example, 4 + 5 hits with 3 extra give 12.
@@ -697,7 +697,7 @@ public class Game_Level : MonoBehaviour {
                 // bol_Has_Completed_Game_Level stays false, so Update_Start_Game_Finished takes
                 // the fail path.
                 img_Image_Item_Game_End_Completed.enabled = true;
-                img_Image_Item_Game_End_Completed.GetComponent<Image>().sprite = temp_Sprite;
+                img_Image_Item_Game_End_Completed.sprite = temp_Sprite;
                 img_Image_Item_Game_End_Completed.transform.localPosition = new Vector3(0, -280, 0);
                 img_Image_Item_Game_End_Completed.transform.localScale = new Vector3(1.75f, 1.75f, 1);
                 img_Image_Item_Game_End_Completed.color = new Color(1, 1, 1, 1);
@@ -997,7 +997,7 @@ public class Game_Level : MonoBehaviour {
                     go_Game_Level_Canvas.GetComponent<Canvas_Game_Level_UI_Container>().txt_MeshPro_Bullets_Amount_Text.text = int_Bullets.ToString("00");
                     go_Game_Level_Canvas.GetComponent<Canvas_Game_Level_UI_Container>().Update_Shoot_Text_UI(1);
                     //
-                    GameObject go_PE_Shot_Effect = Instantiate(PreFab_PE_Shot_Effect, temp_Pos, Quaternion.Euler(0, 0, 0)) as GameObject;
+                    GameObject go_PE_Shot_Effect = Instantiate(PreFab_PE_Shot_Effect, temp_Pos, Quaternion.Euler(0, 0, 0));
                     Destroy(go_PE_Shot_Effect, flt_PE_Shot_Effect_Destory_Time);
                     //
                     go_Game_Manager.GetComponent<Sound_Manager>().Play_Sound("Shot");
@@ -1049,7 +1049,7 @@ public class Game_Level : MonoBehaviour {
                 // bullet and lowers accuracy.
                 go_Game_Level_Canvas.GetComponent<Canvas_Game_Level_UI_Container>().Update_Shoot_Text_UI(1);
                 //
-                GameObject go_PE_Shot_Effect = Instantiate(PreFab_PE_Shot_Effect, temp_Pos, Quaternion.Euler(0, 0, 0)) as GameObject;
+                GameObject go_PE_Shot_Effect = Instantiate(PreFab_PE_Shot_Effect, temp_Pos, Quaternion.Euler(0, 0, 0));
                 Destroy(go_PE_Shot_Effect, flt_PE_Shot_Effect_Destory_Time);
                 //
                 go_Game_Manager.GetComponent<Sound_Manager>().Play_Sound("Shot");
@@ -1121,21 +1121,21 @@ public class Game_Level : MonoBehaviour {
             img_Image_Item_Game_End_Completed.enabled = true;
             img_Image_Item_Game_End_Completed.transform.localPosition = new Vector3(20, 20, 0);
             img_Image_Item_Game_End_Completed.transform.localScale = new Vector3(1.75f, 1.75f, 1);
-            img_Image_Item_Game_End_Completed.GetComponent<Image>().sprite = ary_Throw_Object_Selected[0].Throw_Object_Selected_Sprite;
+            img_Image_Item_Game_End_Completed.sprite = ary_Throw_Object_Selected[0].Throw_Object_Selected_Sprite;
             int_End_Game_Condition = 1;
         } else if (ary_Throw_Object_Selected[1].int_Throw_Object_Selected_Left < ary_Throw_Object_Selected[1].int_Throw_Object_Selected_Hit) {
             bol_Finish_Game = true;
             img_Image_Item_Game_End_Completed.enabled = true;
             img_Image_Item_Game_End_Completed.transform.localPosition = new Vector3(20, 20, 0);
             img_Image_Item_Game_End_Completed.transform.localScale = new Vector3(1.75f, 1.75f, 1);
-            img_Image_Item_Game_End_Completed.GetComponent<Image>().sprite = ary_Throw_Object_Selected[1].Throw_Object_Selected_Sprite;
+            img_Image_Item_Game_End_Completed.sprite = ary_Throw_Object_Selected[1].Throw_Object_Selected_Sprite;
             int_End_Game_Condition = 2;
         } else if (ary_Throw_Object_Selected[2].int_Throw_Object_Selected_Left < ary_Throw_Object_Selected[2].int_Throw_Object_Selected_Hit) {
             bol_Finish_Game = true;
             img_Image_Item_Game_End_Completed.enabled = true;
             img_Image_Item_Game_End_Completed.transform.localPosition = new Vector3(20, 20, 0);
             img_Image_Item_Game_End_Completed.transform.localScale = new Vector3(1.75f, 1.75f, 1);
-            img_Image_Item_Game_End_Completed.GetComponent<Image>().sprite = ary_Throw_Object_Selected[2].Throw_Object_Selected_Sprite;
+            img_Image_Item_Game_End_Completed.sprite = ary_Throw_Object_Selected[2].Throw_Object_Selected_Sprite;
             int_End_Game_Condition = 3;
         } else if (int_temp_Count_Throw_Objects_Hit > int_Bullets) {
             bol_Finish_Game = true;
@@ -1156,11 +1156,11 @@ public class Game_Level : MonoBehaviour {
         // rotation back to 1.
         if (flt_Special_Throw_Object_Stop_Rotation_Timer_Data < 0) {
             bol_Stop_Special_Throw_Object_Stop_Rotation = false;
-            GameObject[] go_Throw_Object_Prefab_Delete = GameObject.FindGameObjectsWithTag("PreFab_Throw_Object");
-            for (int i = 0; i < go_Throw_Object_Prefab_Delete.Length; i++) {
+            GameObject[] go_Throw_Objects = GameObject.FindGameObjectsWithTag("PreFab_Throw_Object");
+            for (int i = 0; i < go_Throw_Objects.Length; i++) {
                 //
                 flt_Throw_Object_Rotation_Speed_Modifier = 1;
-                go_Throw_Object_Prefab_Delete[i].GetComponent<Throw_Object_Prefab>().flt_Throw_Object_Rotation_Speed_Modifier = flt_Throw_Object_Rotation_Speed_Modifier;
+                go_Throw_Objects[i].GetComponent<Throw_Object_Prefab>().flt_Throw_Object_Rotation_Speed_Modifier = flt_Throw_Object_Rotation_Speed_Modifier;
             }
         }
     }
@@ -1169,10 +1169,10 @@ public class Game_Level : MonoBehaviour {
         // A second pickup restarts the full timer rather than adding to it.
         flt_Special_Throw_Object_Stop_Rotation_Timer_Data = flt_Special_Throw_Object_Stop_Rotation_Timer;
         bol_Stop_Special_Throw_Object_Stop_Rotation = true;
-        GameObject[] go_Throw_Object_Prefab_Delete = GameObject.FindGameObjectsWithTag("PreFab_Throw_Object");
-        for (int i = 0; i < go_Throw_Object_Prefab_Delete.Length; i++) {
+        GameObject[] go_Throw_Objects = GameObject.FindGameObjectsWithTag("PreFab_Throw_Object");
+        for (int i = 0; i < go_Throw_Objects.Length; i++) {
             flt_Throw_Object_Rotation_Speed_Modifier = 0;
-            go_Throw_Object_Prefab_Delete[i].GetComponent<Throw_Object_Prefab>().flt_Throw_Object_Rotation_Speed_Modifier = flt_Throw_Object_Rotation_Speed_Modifier;
+            go_Throw_Objects[i].GetComponent<Throw_Object_Prefab>().flt_Throw_Object_Rotation_Speed_Modifier = flt_Throw_Object_Rotation_Speed_Modifier;
         }
     }
     //
@@ -1185,11 +1185,11 @@ public class Game_Level : MonoBehaviour {
         flt_Special_Throw_Object_Stop_Speed_Timer_Data -= Time.deltaTime;
         if (flt_Special_Throw_Object_Stop_Speed_Timer_Data < 0) {
             bol_Stop_Special_Throw_Object_Stop_Speed = false;
-            GameObject[] go_Throw_Object_Prefab_Delete = GameObject.FindGameObjectsWithTag("PreFab_Throw_Object");
-            for (int i = 0; i < go_Throw_Object_Prefab_Delete.Length; i++) {
+            GameObject[] go_Throw_Objects = GameObject.FindGameObjectsWithTag("PreFab_Throw_Object");
+            for (int i = 0; i < go_Throw_Objects.Length; i++) {
                 //
                 flt_Throw_Object_Speed_Modifier = 1;
-                go_Throw_Object_Prefab_Delete[i].GetComponent<Throw_Object_Prefab>().flt_Throw_Object_Speed_Modifier = flt_Throw_Object_Speed_Modifier;
+                go_Throw_Objects[i].GetComponent<Throw_Object_Prefab>().flt_Throw_Object_Speed_Modifier = flt_Throw_Object_Speed_Modifier;
             }
         }
     }
@@ -1199,11 +1199,11 @@ public class Game_Level : MonoBehaviour {
         // restarts the full wait.
         flt_Special_Throw_Object_Stop_Speed_Timer_Data = flt_Special_Throw_Object_Stop_Speed_Timer;
         bol_Stop_Special_Throw_Object_Stop_Speed = true;
-        GameObject[] go_Throw_Object_Prefab_Delete = GameObject.FindGameObjectsWithTag("PreFab_Throw_Object");
-        for (int i = 0; i < go_Throw_Object_Prefab_Delete.Length; i++) {
+        GameObject[] go_Throw_Objects = GameObject.FindGameObjectsWithTag("PreFab_Throw_Object");
+        for (int i = 0; i < go_Throw_Objects.Length; i++) {
             //
             flt_Throw_Object_Speed_Modifier = 0.5f;
-            go_Throw_Object_Prefab_Delete[i].GetComponent<Throw_Object_Prefab>().flt_Throw_Object_Speed_Modifier = flt_Throw_Object_Speed_Modifier;
+            go_Throw_Objects[i].GetComponent<Throw_Object_Prefab>().flt_Throw_Object_Speed_Modifier = flt_Throw_Object_Speed_Modifier;
         }
     }
     public void Start_Game_Level() {
@@ -1305,7 +1305,7 @@ public class Game_Level : MonoBehaviour {
         //
         go_Game_Manager.GetComponent<Sound_Manager>().Play_Sound("Celebration");
         //
-        GameObject go_Confetti_PE_Object = Instantiate(PreFab_Confetti_PE, new Vector3(0, 5.5f, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+        Instantiate(PreFab_Confetti_PE, new Vector3(0, 5.5f, 0), Quaternion.Euler(0, 0, 0));
         //
         go_Game_Level_Canvas.SetActive(false);
 
@@ -1338,22 +1338,22 @@ public class Game_Level : MonoBehaviour {
         {
             //
             int temp_int_Level_Current = 
-                go_Game_Manager.gameObject.GetComponent<Configure_Start_Menu>().int_Level_Current + 1;
+                go_Game_Manager.GetComponent<Configure_Start_Menu>().int_Level_Current + 1;
             //
             // Increase Level by 1
             //
-            go_Game_Manager.gameObject.GetComponent<Configure_Start_Menu>().int_Level_Current += 1;
+            go_Game_Manager.GetComponent<Configure_Start_Menu>().int_Level_Current += 1;
             // Test for FULL version end game screen enable
-            if (temp_int_Level_Current == go_Game_Manager.gameObject.GetComponent<Configure_Start_Menu>().int_Max_Levels + 1)
+            if (temp_int_Level_Current == go_Game_Manager.GetComponent<Configure_Start_Menu>().int_Max_Levels + 1)
             {
                 // temp_int_Level_Current already includes the increment, so this matches when the
                 // level just finished was int_Max_Levels.
-                go_Game_Manager.gameObject.GetComponent<Configure_Start_Menu>().bol_Is_Final_Level = true;
-                go_Game_Manager.gameObject.GetComponent<Configure_Start_Menu>().bol_Enable_Final_FW_Screen = true;
+                go_Game_Manager.GetComponent<Configure_Start_Menu>().bol_Is_Final_Level = true;
+                go_Game_Manager.GetComponent<Configure_Start_Menu>().bol_Enable_Final_FW_Screen = true;
             }
             else
             {
-                go_Game_Manager.gameObject.GetComponent<Configure_Start_Menu>().bol_Is_Final_Level = false;
+                go_Game_Manager.GetComponent<Configure_Start_Menu>().bol_Is_Final_Level = false;
             }
             //
             //
@@ -1372,7 +1372,7 @@ public class Game_Level : MonoBehaviour {
                 temp_txt_Accurancy = temp_Accurancy.ToString("00");
             }
             //
-            int int_temp_Level = go_Game_Manager.gameObject.GetComponent<Configure_Start_Menu>().int_Level_Current;
+            int int_temp_Level = go_Game_Manager.GetComponent<Configure_Start_Menu>().int_Level_Current;
             // The level was already advanced, so one is taken off to show the level just finished.
             // Finishing 7 shows "LEVEL 007 COMPLETED".
             int_temp_Level = int_temp_Level - 1;
@@ -1421,7 +1421,7 @@ public class Game_Level : MonoBehaviour {
                     break;
             }
             //
-            txt_Mesh_Pro_End_Text_Header.text = "BAD LUCK!\n<size=80>TRY LEVEL AGAIN" + "\n\n" + temp_txt_End_TEXT_HEADER_NOT_COMPLETED;
+            txt_Mesh_Pro_End_Text_Header.text = End_TEXT_HEADER_NOT_COMPLETED + "\n\n" + temp_txt_End_TEXT_HEADER_NOT_COMPLETED;
             //
             go_Game_Manager.GetComponent<Game_Controller>().bol_Is_Level_Completed_From_Game_Level_Script = bol_Has_Completed_Game_Level;
         }
@@ -1438,13 +1438,13 @@ public class Game_Level : MonoBehaviour {
     //
     public void Create_Throw_Object(bool bol_Set_Manual_Release_Time, float flt_Throw_Object_Manual_Release_Time) {
         //
-        GameObject Throw_Object_Prefab = Instantiate(PreFab_Throw_Object, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+        GameObject go_Throw_Object = Instantiate(PreFab_Throw_Object, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
         // int_Special_Throw_Objects_Count counts normal spawns down. When it reaches 0, this spawn
         // is a special and a new count is rolled. Otherwise a float roll from 1 to 100 picks the
         // sprite. At or below flt_Selected_Throw_Objects_Ratio_Percent it comes from
         // lst_Non_Selected_Items_List; above it, it comes from lst_Selected_Items_List. A value of
         // 30 gives about 30 % non-goal items. Whichever list is drawn from must not be empty.
-        Throw_Object_Prefab.GetComponent<Throw_Object_Prefab>().obj_Game_Level = gameObject;
+        go_Throw_Object.GetComponent<Throw_Object_Prefab>().obj_Game_Level = gameObject;
         //
         // Set Special Items Count // Extra Special Items Count //
         //
@@ -1454,14 +1454,14 @@ public class Game_Level : MonoBehaviour {
             // that list.
             int int_temp_Sprite_Random = UnityEngine.Random.Range(0, lst_Special_Items_List.Count);
             //
-            Throw_Object_Prefab.GetComponent<Throw_Object_Prefab>().
+            go_Throw_Object.GetComponent<Throw_Object_Prefab>().
                 Configure_Throw_Object(flt_Difficult_Level, Game_Level_Data.ary_Game_Level_Special_Throw_Object_Sprite[int_temp_Sprite_Random], 
                     true, col_Special_Throw_Object_Grad_Color_1[int_temp_Sprite_Random], col_Special_Throw_Object_Grad_Color_2[int_temp_Sprite_Random]);
-            Throw_Object_Prefab.GetComponent<Throw_Object_Prefab>().flt_Throw_Object_Rotation_Speed_Modifier =      flt_Throw_Object_Rotation_Speed_Modifier;
-            Throw_Object_Prefab.GetComponent<Throw_Object_Prefab>().flt_Throw_Object_Speed_Modifier =               flt_Throw_Object_Speed_Modifier;
+            go_Throw_Object.GetComponent<Throw_Object_Prefab>().flt_Throw_Object_Rotation_Speed_Modifier =      flt_Throw_Object_Rotation_Speed_Modifier;
+            go_Throw_Object.GetComponent<Throw_Object_Prefab>().flt_Throw_Object_Speed_Modifier =               flt_Throw_Object_Speed_Modifier;
             // The special path returns before the decrement below, because the count was just
             // re-rolled.
-            Throw_Object_Prefab.GetComponent<Throw_Object_Prefab>().Throw_Object_Start_Release(bol_Set_Manual_Release_Time, flt_Throw_Object_Manual_Release_Time);
+            go_Throw_Object.GetComponent<Throw_Object_Prefab>().Throw_Object_Start_Release(bol_Set_Manual_Release_Time, flt_Throw_Object_Manual_Release_Time);
             //
             Set_Special_Throw_Object_Count(); // Reset Special Throw Object Count //
             //
@@ -1474,7 +1474,7 @@ public class Game_Level : MonoBehaviour {
             //
             int int_temp_Sprite_Random = UnityEngine.Random.Range(0, lst_Non_Selected_Items_List.Count);
             //
-            Throw_Object_Prefab.GetComponent<Throw_Object_Prefab>().
+            go_Throw_Object.GetComponent<Throw_Object_Prefab>().
                 Configure_Throw_Object(flt_Difficult_Level, lst_Non_Selected_Items_List[int_temp_Sprite_Random], false, 
                 new Color(0, 0, 0), new Color(0, 0, 0));
             //
@@ -1482,7 +1482,7 @@ public class Game_Level : MonoBehaviour {
             //
             int int_temp_Sprite_Random = UnityEngine.Random.Range(0, lst_Selected_Items_List.Count);
             //
-            Throw_Object_Prefab.GetComponent<Throw_Object_Prefab>().
+            go_Throw_Object.GetComponent<Throw_Object_Prefab>().
                 Configure_Throw_Object(flt_Difficult_Level, lst_Selected_Items_List[int_temp_Sprite_Random], false, 
                 new Color(0, 0, 0), new Color(0, 0, 0));
             //
@@ -1492,11 +1492,11 @@ public class Game_Level : MonoBehaviour {
         //
         int_Special_Throw_Objects_Count -= 1;
         //
-        Throw_Object_Prefab.GetComponent<Throw_Object_Prefab>().flt_Throw_Object_Rotation_Speed_Modifier =          flt_Throw_Object_Rotation_Speed_Modifier;
+        go_Throw_Object.GetComponent<Throw_Object_Prefab>().flt_Throw_Object_Rotation_Speed_Modifier =          flt_Throw_Object_Rotation_Speed_Modifier;
         // Modifiers are copied at spawn, so objects created during a stop-rotation or slow-down
         // window start in that state.
-        Throw_Object_Prefab.GetComponent<Throw_Object_Prefab>().flt_Throw_Object_Speed_Modifier =                   flt_Throw_Object_Speed_Modifier;
-        Throw_Object_Prefab.GetComponent<Throw_Object_Prefab>().Throw_Object_Start_Release(bol_Set_Manual_Release_Time, flt_Throw_Object_Manual_Release_Time);
+        go_Throw_Object.GetComponent<Throw_Object_Prefab>().flt_Throw_Object_Speed_Modifier =                   flt_Throw_Object_Speed_Modifier;
+        go_Throw_Object.GetComponent<Throw_Object_Prefab>().Throw_Object_Start_Release(bol_Set_Manual_Release_Time, flt_Throw_Object_Manual_Release_Time);
 
     }
 
@@ -1510,12 +1510,12 @@ public class Game_Level : MonoBehaviour {
     //
     public void Create_Throw_Object(bool bol_Set_Manual_Release_Time, float flt_Throw_Object_Manual_Release_Time, int test) {
         //
-        GameObject Throw_Object_Prefab = Instantiate(PreFab_Throw_Object, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+        GameObject go_Throw_Object = Instantiate(PreFab_Throw_Object, new Vector3(0, 0, 0), Quaternion.Euler(0, 0, 0));
         // Spawns without the countdown. A float roll from 1 to 100 above
         // flt_Special_Normal_Throw_Objects_Ratio_Percent gives any level sprite, goal or not. At
         // or below it gives a special. Both draws cover the whole arrays rather than the goal
         // lists.
-        Throw_Object_Prefab.GetComponent<Throw_Object_Prefab>().obj_Game_Level = gameObject;
+        go_Throw_Object.GetComponent<Throw_Object_Prefab>().obj_Game_Level = gameObject;
         //
         float flt_temp_Special_Chance_Of_Throw_Object = UnityEngine.Random.Range(1f, 100f);
         //
@@ -1523,25 +1523,25 @@ public class Game_Level : MonoBehaviour {
             //
             int int_temp_Sprite_Random = UnityEngine.Random.Range(0, Game_Level_Data.ary_Game_Level_Throw_Object_Sprite.Length);
             //
-            Throw_Object_Prefab.GetComponent<Throw_Object_Prefab>().
+            go_Throw_Object.GetComponent<Throw_Object_Prefab>().
                 Configure_Throw_Object(flt_Difficult_Level, Game_Level_Data.ary_Game_Level_Throw_Object_Sprite[int_temp_Sprite_Random], false,
                 new Color(0, 0, 0), new Color(0, 0, 0));
             //
-            Throw_Object_Prefab.GetComponent<Throw_Object_Prefab>().flt_Throw_Object_Rotation_Speed_Modifier =      flt_Throw_Object_Rotation_Speed_Modifier;
-            Throw_Object_Prefab.GetComponent<Throw_Object_Prefab>().flt_Throw_Object_Speed_Modifier =               flt_Throw_Object_Speed_Modifier;
-            Throw_Object_Prefab.GetComponent<Throw_Object_Prefab>().Throw_Object_Start_Release(bol_Set_Manual_Release_Time, flt_Throw_Object_Manual_Release_Time);
+            go_Throw_Object.GetComponent<Throw_Object_Prefab>().flt_Throw_Object_Rotation_Speed_Modifier =      flt_Throw_Object_Rotation_Speed_Modifier;
+            go_Throw_Object.GetComponent<Throw_Object_Prefab>().flt_Throw_Object_Speed_Modifier =               flt_Throw_Object_Speed_Modifier;
+            go_Throw_Object.GetComponent<Throw_Object_Prefab>().Throw_Object_Start_Release(bol_Set_Manual_Release_Time, flt_Throw_Object_Manual_Release_Time);
             //
         } else {
             //
             int int_temp_Sprite_Random = UnityEngine.Random.Range(0, Game_Level_Data.ary_Game_Level_Special_Throw_Object_Sprite.Length);
             //
-            Throw_Object_Prefab.GetComponent<Throw_Object_Prefab>().
+            go_Throw_Object.GetComponent<Throw_Object_Prefab>().
                 Configure_Throw_Object(flt_Difficult_Level, Game_Level_Data.ary_Game_Level_Special_Throw_Object_Sprite[int_temp_Sprite_Random], true,
                 col_Special_Throw_Object_Grad_Color_1[int_temp_Sprite_Random], col_Special_Throw_Object_Grad_Color_2[int_temp_Sprite_Random]);
             //
-            Throw_Object_Prefab.GetComponent<Throw_Object_Prefab>().flt_Throw_Object_Rotation_Speed_Modifier =      flt_Throw_Object_Rotation_Speed_Modifier;
-            Throw_Object_Prefab.GetComponent<Throw_Object_Prefab>().flt_Throw_Object_Speed_Modifier =               flt_Throw_Object_Speed_Modifier;
-            Throw_Object_Prefab.GetComponent<Throw_Object_Prefab>().Throw_Object_Start_Release(bol_Set_Manual_Release_Time, flt_Throw_Object_Manual_Release_Time);
+            go_Throw_Object.GetComponent<Throw_Object_Prefab>().flt_Throw_Object_Rotation_Speed_Modifier =      flt_Throw_Object_Rotation_Speed_Modifier;
+            go_Throw_Object.GetComponent<Throw_Object_Prefab>().flt_Throw_Object_Speed_Modifier =               flt_Throw_Object_Speed_Modifier;
+            go_Throw_Object.GetComponent<Throw_Object_Prefab>().Throw_Object_Start_Release(bol_Set_Manual_Release_Time, flt_Throw_Object_Manual_Release_Time);
         }
         //
     }
@@ -1623,16 +1623,16 @@ public class Game_Level : MonoBehaviour {
     }
 
     public void Destroy_Explosion_Object() {
-        GameObject[] go_PreFab_Throw_Object = GameObject.FindGameObjectsWithTag("Prefab_Explosion_Throw_Object");
-        for (int i = 0; i < go_PreFab_Throw_Object.Length; i++) {
-            Destroy(go_PreFab_Throw_Object[i]);
+        GameObject[] go_Explosion_Objects = GameObject.FindGameObjectsWithTag("Prefab_Explosion_Throw_Object");
+        for (int i = 0; i < go_Explosion_Objects.Length; i++) {
+            Destroy(go_Explosion_Objects[i]);
         }
     }
 
     public void Destroy_Shot_Object() {
-        GameObject[] go_PreFab_Throw_Object = GameObject.FindGameObjectsWithTag("Prefab_Shot_Effect");
-        for (int i = 0; i < go_PreFab_Throw_Object.Length; i++) {
-            Destroy(go_PreFab_Throw_Object[i]);
+        GameObject[] go_Shot_Objects = GameObject.FindGameObjectsWithTag("Prefab_Shot_Effect");
+        for (int i = 0; i < go_Shot_Objects.Length; i++) {
+            Destroy(go_Shot_Objects[i]);
         }
     }
 

@@ -120,7 +120,6 @@ namespace UnityEngine
             if (inScene) Host.objects.Add(this);
         }
 
-        public GameObject gameObject => this;
         public bool activeInHierarchy => activeSelf_ && !isAsset && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
         public void SetActive(bool value) => activeSelf_ = value;
