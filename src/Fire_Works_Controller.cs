@@ -84,10 +84,10 @@ public class Fire_Works_Controller : MonoBehaviour
 
         // Sub-emitter 2 is the burst whose size and colour get randomised; each firework needs at
         // least three sub-emitters.
-        var FireWorks = this.ps_Particle_System_Group[index].subEmitters.GetSubEmitterSystem(2).sizeOverLifetime;
+        var FireWorks_Size = this.ps_Particle_System_Group[index].subEmitters.GetSubEmitterSystem(2).sizeOverLifetime;
 
-        FireWorks.enabled = true;
-        FireWorks.size = new ParticleSystem.MinMaxCurve(1f, ac_Particle_System_Size_Over_Life_Modules[int_Random_Array_Index]);
+        FireWorks_Size.enabled = true;
+        FireWorks_Size.size = new ParticleSystem.MinMaxCurve(1f, ac_Particle_System_Size_Over_Life_Modules[int_Random_Array_Index]);
 
         Configure_Fire_Works_Color(index);
 
@@ -161,25 +161,25 @@ public class Fire_Works_Controller : MonoBehaviour
 
         for (int a = 0; a < ary_FW_Colors_Items_List.Length; a++)
         {
-            int int_Random_Gradient = lst_Ordered_Number_List[UnityEngine.Random.Range(0, lst_Ordered_Number_List.Count)];
+            int int_Random_Color_Index = lst_Ordered_Number_List[UnityEngine.Random.Range(0, lst_Ordered_Number_List.Count)];
 
-            lst_Unique_Number_List.Add(int_Random_Gradient);
-            lst_Ordered_Number_List.Remove(int_Random_Gradient);
+            lst_Unique_Number_List.Add(int_Random_Color_Index);
+            lst_Ordered_Number_List.Remove(int_Random_Color_Index);
         }
 
     }
 
     public void Configure_Fire_Works_Random_Two_Colors(int index, int int_Num_Of_Colors)
     {
-        var FireWorks_A = ps_Particle_System_Group[index].subEmitters.GetSubEmitterSystem(2).colorOverLifetime;
+        var FireWorks_Color = ps_Particle_System_Group[index].subEmitters.GetSubEmitterSystem(2).colorOverLifetime;
 
         if ( int_Num_Of_Colors == 1 )
         {
-            FireWorks_A.color = new ParticleSystem.MinMaxGradient(ary_FW_Colors_Items_List[lst_Unique_Number_List[0]], ary_FW_Colors_Items_List[lst_Unique_Number_List[0]]);
+            FireWorks_Color.color = new ParticleSystem.MinMaxGradient(ary_FW_Colors_Items_List[lst_Unique_Number_List[0]], ary_FW_Colors_Items_List[lst_Unique_Number_List[0]]);
         }
         else
         {
-            FireWorks_A.color = new ParticleSystem.MinMaxGradient(ary_FW_Colors_Items_List[lst_Unique_Number_List[0]], ary_FW_Colors_Items_List[lst_Unique_Number_List[1]]);
+            FireWorks_Color.color = new ParticleSystem.MinMaxGradient(ary_FW_Colors_Items_List[lst_Unique_Number_List[0]], ary_FW_Colors_Items_List[lst_Unique_Number_List[1]]);
         }
         
     }
@@ -187,7 +187,7 @@ public class Fire_Works_Controller : MonoBehaviour
 
     public void Configure_Fire_Works_Random_Gradient_Colors( int index, int int_Num_Of_Gradient_Colors)
     {
-        var FireWorks = ps_Particle_System_Group[index].subEmitters.GetSubEmitterSystem(2).colorOverLifetime;
+        var FireWorks_Color = ps_Particle_System_Group[index].subEmitters.GetSubEmitterSystem(2).colorOverLifetime;
 
         float flt_Alpha_End = 1f;
         Gradient fade = new Gradient();
@@ -198,7 +198,7 @@ public class Fire_Works_Controller : MonoBehaviour
         for (int a = 0; a < int_Num_Of_Gradient_Colors; a++)
         {
             // Spreads keys evenly from 0 to 1; for example 3 colours sit at 0, 0.5 and 1.
-            float flt_Position = (float)a / (float)(int_Num_Of_Gradient_Colors - 1);
+            float flt_Position = (float)a / (int_Num_Of_Gradient_Colors - 1);
 
             colorKey[a] = new GradientColorKey(ary_FW_Colors_Items_List[lst_Unique_Number_List[a]], flt_Position);
             alphaKey[a] = new GradientAlphaKey(flt_Alpha_End, flt_Position);
@@ -207,7 +207,7 @@ public class Fire_Works_Controller : MonoBehaviour
 
         fade.SetKeys(colorKey, alphaKey);
 
-        FireWorks.color = fade;
+        FireWorks_Color.color = fade;
     }
         
         
