@@ -255,13 +255,13 @@ public class Canvas_Game_Level_UI_Container : MonoBehaviour {
     // Sets Game Level UI Time Left-1 Remainding Time
     public void Update_Time_Left_Game_Level_UI(int int_Remainding_Seconds) {
         // Sets Minutes Data
-        string str_Remainding_Seconds_Time_Left_1 = Mathf.Floor(int_Remainding_Seconds / 60).ToString("00");
+        string str_Minutes_Time_Left = Mathf.Floor(int_Remainding_Seconds / 60).ToString("00");
 
         // Sets Remainding Seconds Data
-        string str_Remainding_Seconds_Time_Left_2 = Mathf.Floor(int_Remainding_Seconds % 60).ToString("00");
+        string str_Seconds_Time_Left = Mathf.Floor(int_Remainding_Seconds % 60).ToString("00");
 
         // Sets Game Level UI Time Left-1 Remainding Time Text
-        txt_MeshPro_Time_Left_Text.text = "TIME " + str_Remainding_Seconds_Time_Left_1 + " " + str_Remainding_Seconds_Time_Left_2;
+        txt_MeshPro_Time_Left_Text.text = "TIME " + str_Minutes_Time_Left + " " + str_Seconds_Time_Left;
 
         // Sets Time Left Color To Red When Clock Is Running Out
         if (int_Remainding_Seconds < int_Time_Left_Set_To_Red) {
@@ -309,7 +309,7 @@ public class Canvas_Game_Level_UI_Container : MonoBehaviour {
             obj_Collect_Item_Container_Image_1.SetActive(true);
 
             // Sets Container Image Size
-            obj_Collect_Item_Container_Image_1.transform.GetComponent<RectTransform>().sizeDelta = new Vector2((spr_Sprite_Data.rect.width / 3.3f), (spr_Sprite_Data.rect.height / 3.3f));
+            obj_Collect_Item_Container_Image_1.GetComponent<RectTransform>().sizeDelta = new Vector2((spr_Sprite_Data.rect.width / 3.3f), (spr_Sprite_Data.rect.height / 3.3f));
             // Sets Container Sprite
             obj_Collect_Item_Container_Image_1.GetComponent<Image>().sprite = spr_Sprite_Data;
             // Sets Container Text 1

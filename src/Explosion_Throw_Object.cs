@@ -84,17 +84,17 @@ public class Explosion_Throw_Object : MonoBehaviour
     /// Sort positions 1, 3, 5, 7 and 9 are expected; any other value scales sizes, speeds and radii
     /// to zero.
     /// </summary>
-    public void Configure_Partical_Engines(Sprite str_Sprite_Data, Vector3 vec3_Throw_Object_Pos, int int_Throw_Object_Sort_Position, bool bol_Incorrect_Throw_Object)
+    public void Configure_Partical_Engines(Sprite spr_Sprite_Data, Vector3 vec3_Throw_Object_Pos, int int_Throw_Object_Sort_Position, bool bol_Incorrect_Throw_Object)
     {
         // This must come before Configure_Cross_Image, whose hide timer starts only when the
         // renderer is enabled.
         GetComponent<SpriteRenderer>().enabled = bol_Incorrect_Throw_Object;
 
-        Configure_Sprite_Message(str_Sprite_Data, vec3_Throw_Object_Pos, int_Throw_Object_Sort_Position);
+        Configure_Sprite_Message(spr_Sprite_Data, vec3_Throw_Object_Pos, int_Throw_Object_Sort_Position);
 
         Configure_Partical_Size(int_Throw_Object_Sort_Position);
 
-        Configure_Partical_Colors_Materials(str_Sprite_Data);
+        Configure_Partical_Colors_Materials(spr_Sprite_Data);
 
         Configure_Cross_Image(int_Throw_Object_Sort_Position);
 
@@ -109,33 +109,33 @@ public class Explosion_Throw_Object : MonoBehaviour
         Start_Explosion();
     }
 
-    public void Configure_Sprite_Message(Sprite str_Sprite_Data, Vector3 vec3_Throw_Object_Pos, int int_Throw_Object_Sort_Position)
+    public void Configure_Sprite_Message(Sprite spr_Sprite_Data, Vector3 vec3_Throw_Object_Pos, int int_Throw_Object_Sort_Position)
     {
         ParticleSystem.MainModule Main = pe_Ex_Message.main;
 
         // Matching is by sprite name. An unknown name stops the message and returns before the
         // lifetime override, so the explosion keeps its own lifetime.
-        if ("S001" == str_Sprite_Data.name)
+        if ("S001" == spr_Sprite_Data.name)
         {
             pe_Ex_Message.GetComponent<Renderer>().material = ary_Ex_Message_Mat[0];
             Main.startColor = col_Throw_Object_Message_Color[0];
         }
-        else if ("S002" == str_Sprite_Data.name)
+        else if ("S002" == spr_Sprite_Data.name)
         {
             pe_Ex_Message.GetComponent<Renderer>().material = ary_Ex_Message_Mat[1];
             Main.startColor = col_Throw_Object_Message_Color[1];
         }
-        else if ("S003" == str_Sprite_Data.name)
+        else if ("S003" == spr_Sprite_Data.name)
         {
             pe_Ex_Message.GetComponent<Renderer>().material = ary_Ex_Message_Mat[2];
             Main.startColor = col_Throw_Object_Message_Color[2];
         }
-        else if ("S004" == str_Sprite_Data.name)
+        else if ("S004" == spr_Sprite_Data.name)
         {
             pe_Ex_Message.GetComponent<Renderer>().material = ary_Ex_Message_Mat[3];
             Main.startColor = col_Throw_Object_Message_Color[3];
         }
-        else if ("S005" == str_Sprite_Data.name)
+        else if ("S005" == spr_Sprite_Data.name)
         {
             pe_Ex_Message.GetComponent<Renderer>().material = ary_Ex_Message_Mat[4];
             Main.startColor = col_Throw_Object_Message_Color[4];
@@ -258,7 +258,7 @@ public class Explosion_Throw_Object : MonoBehaviour
     /// The first entry whose sprite matches wins. With no match, array 4 is used with white main
     /// and black secondary colors.
     /// </summary>
-    public void Configure_Partical_Colors_Materials(Sprite str_Sprite_Data)
+    public void Configure_Partical_Colors_Materials(Sprite spr_Sprite_Data)
     {
         ParticleSystem.MainModule Main_A = pe_Ex_Comp_Main_A.main;
         ParticleSystem.MainModule Main_B = pe_Ex_Comp_Main_B.main;
@@ -266,7 +266,7 @@ public class Explosion_Throw_Object : MonoBehaviour
 
         for (int i = 0; i < arr_Throw_Object_PE_Attributes.Length; i++)
         {
-            if (str_Sprite_Data == arr_Throw_Object_PE_Attributes[i].Throw_Object_Sprite)
+            if (spr_Sprite_Data == arr_Throw_Object_PE_Attributes[i].Throw_Object_Sprite)
             {
                 Main_A.startColor = arr_Throw_Object_PE_Attributes[i].col_Main_pe_Color;
                 Main_B.startColor = arr_Throw_Object_PE_Attributes[i].col_Main_pe_Color;
@@ -305,7 +305,7 @@ public class Explosion_Throw_Object : MonoBehaviour
     /// <summary>
     /// Same color rule as Configure_Partical_Colors_Materials, but materials are left alone.
     /// </summary>
-    public void Configure_Partical_Colors(Sprite str_Sprite_Data)
+    public void Configure_Partical_Colors(Sprite spr_Sprite_Data)
     {
         ParticleSystem.MainModule Main_A = pe_Ex_Comp_Main_A.main;
         ParticleSystem.MainModule Main_B = pe_Ex_Comp_Main_B.main;
@@ -313,7 +313,7 @@ public class Explosion_Throw_Object : MonoBehaviour
 
         for (int i = 0; i < arr_Throw_Object_PE_Attributes.Length; i++)
         {
-            if (str_Sprite_Data == arr_Throw_Object_PE_Attributes[i].Throw_Object_Sprite)
+            if (spr_Sprite_Data == arr_Throw_Object_PE_Attributes[i].Throw_Object_Sprite)
             {
                 Main_A.startColor = arr_Throw_Object_PE_Attributes[i].col_Main_pe_Color;
                 Main_B.startColor = arr_Throw_Object_PE_Attributes[i].col_Main_pe_Color;
@@ -333,11 +333,11 @@ public class Explosion_Throw_Object : MonoBehaviour
     /// Only ids 1 and 2 end the search. A match with another id lets the loop continue, and array 1
     /// is used if nothing returns.
     /// </summary>
-    public void Configure_Partical_Material(Sprite str_Sprite_Data)
+    public void Configure_Partical_Material(Sprite spr_Sprite_Data)
     {
         for (int i = 0; i < arr_Throw_Object_PE_Attributes.Length; i++)
         {
-            if (str_Sprite_Data == arr_Throw_Object_PE_Attributes[i].Throw_Object_Sprite)
+            if (spr_Sprite_Data == arr_Throw_Object_PE_Attributes[i].Throw_Object_Sprite)
             {
                 switch (arr_Throw_Object_PE_Attributes[i].int_Material_Id)
                 {

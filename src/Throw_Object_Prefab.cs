@@ -234,7 +234,7 @@ public class Throw_Object_Prefab : MonoBehaviour
     /// reads the order set by depth.
     /// </summary>
     public void Configure_Throw_Object(float flt_Difficult_Level, 
-                                       Sprite str_Sprite_Data,
+                                       Sprite spr_Sprite_Data,
                                        bool bol_Is_Special_Throw_Object_Data,
                                        Color col_PE_Grad_Color_1,
                                        Color col_PE_Grad_Color_2)
@@ -254,7 +254,7 @@ public class Throw_Object_Prefab : MonoBehaviour
         Calculate_Vec2_Point_B();
         ReAdjust_Throw_Object_Sort_Order();
 
-        gameObject.GetComponent<SpriteRenderer>().sprite = str_Sprite_Data;
+        gameObject.GetComponent<SpriteRenderer>().sprite = spr_Sprite_Data;
 
         // Parks the object off to the left until its release timer starts the curve motion.
         transform.position = new Vector2(-11, 0);
