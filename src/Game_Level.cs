@@ -1468,9 +1468,9 @@ public class Game_Level : MonoBehaviour {
             return;
         }
         //
-        float flt_temp_Special_Chance_Of_Throw_Object = UnityEngine.Random.Range(1f, 100f);
+        float flt_temp_Selected_Chance_Of_Throw_Object = UnityEngine.Random.Range(1f, 100f);
         //
-        if (flt_temp_Special_Chance_Of_Throw_Object <= flt_Selected_Throw_Objects_Ratio_Percent) {
+        if (flt_temp_Selected_Chance_Of_Throw_Object <= flt_Selected_Throw_Objects_Ratio_Percent) {
             //
             int int_temp_Sprite_Random = UnityEngine.Random.Range(0, lst_Non_Selected_Items_List.Count);
             //
